@@ -1,4 +1,4 @@
-// Does the Unity editor's part; the README lists the frame lines.
+// Does the Unity editor's part.
 using System.Reflection;
 using UnityEngine;
 
@@ -69,6 +69,6 @@ public static class Escena
             Llamar(llave, (dentro = !dentro) ? "OnTriggerEnter2D" : "OnTriggerExit2D", cerradura.GetComponent<Collider2D>());
     }
 
-    static void Llamar(object script, string mensaje, params object[] argumentos) =>
+    public static void Llamar(object script, string mensaje, params object[] argumentos) =>
         script.GetType().GetMethod(mensaje, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(script, argumentos);
 }

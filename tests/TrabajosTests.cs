@@ -1,22 +1,23 @@
 using UnityEngine;
 using Xunit;
+using static Escena;
 
 public class TrabajosTests
 {
-    static readonly string[] hastaLaCerradura = { "raton 300 0", "pulsar", "", "", "", "", "", "", "", "" };
+    static readonly string[] hastaLaCerradura = { "raton 700 0", "pulsar", "" };
 
     static (bool, bool, string) Jugar(string tipo, params string[] lineas)
     {
-        Escena.Crear(tipo);
-        foreach (var linea in lineas) Escena.Frame(linea);
-        return (Escena.cerradura.puerta.gameObject.activeSelf, Escena.cerradura.particulas.enableEmission, Escena.player.music.ultimoClip?.name);
+        Crear(tipo);
+        foreach (var linea in lineas) Frame(linea);
+        return (cerradura.puerta.gameObject.activeSelf, cerradura.particulas.enableEmission, player.music.ultimoClip?.name);
     }
 
     [Fact]
     public void Camina()
     {
         Jugar("roja", "d");
-        Assert.Equal(new Vector3(5 * Time.deltaTime, 0, 0), Escena.player.transform.position);
+        Assert.Equal(new Vector3(5 * Time.deltaTime, 0, 0), player.transform.position);
         Assert.Equal(new Vector3(0.2f, 0, -2), Camera.main.transform.localPosition);
     }
 
@@ -24,17 +25,18 @@ public class TrabajosTests
     public void MiraHaciaLaTecla()
     {
         Jugar("roja", "d");
-        var sp = Escena.player.GetComponent<SpriteRenderer>();
-        Assert.True(sp.flipX && sp.sprite == Escena.player.lateralDerecha);
+        var sp = player.GetComponent<SpriteRenderer>();
+        Assert.True(sp.flipX && sp.sprite == player.lateralDerecha);
     }
 
     [Fact]
     public void ArrastraLaLlave()
     {
         Jugar("roja", "raton 100 0", "pulsar");
-        var rb = Escena.llave.GetComponent<Rigidbody2D>();
+        Llamar(llave, "OnTriggerEnter2D", player.gameObject.AddComponent<Collider2D>());
+        var rb = llave.GetComponent<Rigidbody2D>();
         Assert.Equal((false, new Vector2(10, 0)), (Cursor.visible, rb.velocity));
-        Escena.Frame("soltar");
+        Frame("soltar");
         Assert.Equal((true, new Vector2(0, 0)), (Cursor.visible, rb.velocity));
     }
 
@@ -42,8 +44,8 @@ public class TrabajosTests
     public void SuLlaveAbreYSacarlaCierra()
     {
         Assert.Equal((false, true, "clipBien"), Jugar("roja", hastaLaCerradura));
-        Assert.Equal(Escena.cerradura.transform.position, Escena.llave.transform.position);
-        Assert.Equal((true, false, "clipMal"), Jugar("roja", [.. hastaLaCerradura, "pulsar", "raton 0 0"]));
+        Assert.Equal(cerradura.transform.position, llave.transform.position);
+        Assert.Equal((true, false, "clipMal"), Jugar("roja", [.. hastaLaCerradura, "raton 0 0", "pulsar"]));
     }
 
     [Fact]

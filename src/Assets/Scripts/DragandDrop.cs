@@ -43,7 +43,7 @@ public class DragandDrop : MonoBehaviour
 
     void OnTriggerEnter2D(Collider2D other)
     {
-        if (other.gameObject.GetComponent<Cerradura>().tipoDeCerradura == tipoDeLlave)
+        if (other.gameObject.tag == "cerradura" && other.gameObject.GetComponent<Cerradura>().tipoDeCerradura == tipoDeLlave)
         {
             transform.position = other.transform.position;
             agarrando = false;
