@@ -20,7 +20,6 @@ public class Player : MonoBehaviour
     Vector3 vectorcito;
     Camera camara;
     private SpriteRenderer sp;
-    private static object bullit;
     // Start is called before the first frame update
     void Start()
     {
