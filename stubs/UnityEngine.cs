@@ -101,8 +101,8 @@ public static class Input
     public static string tecla;
     public static Vector3 mousePosition;
     public static bool GetKeyDown(KeyCode k) => tecla == k.ToString().ToLower();
-    public static float GetAxisRaw(string eje) => eje == "Horizontal" ? Eje("d", "a") : Eje("w", "s");
-    static float Eje(string mas, string menos) => tecla == mas ? 1 : tecla == menos ? -1 : 0;
+    public static float GetAxisRaw(string eje) => eje == "Horizontal" ? Eje(KeyCode.D, KeyCode.A) : Eje(KeyCode.W, KeyCode.S);
+    static float Eje(KeyCode mas, KeyCode menos) => GetKeyDown(mas) ? 1 : GetKeyDown(menos) ? -1 : 0;
 }
 
 public static class Cursor
